@@ -25,11 +25,11 @@ public class Exit : MonoBehaviour
     {
         if(collision.gameObject.tag == "Player")
         {
-            // Door 158 ends the game through UIManager instead of loading a scene, so its
+            // Door 158 ends the game through UIManager2 instead of loading a scene, so its
             // sceneName is never read.
             if(doorNumber == 158)
             {
-                var uiManager = FindObjectOfType<UIManager>();
+                var uiManager = FindObjectOfType<UIManager2>();
                 uiManager.GameClear();
             }
             else {

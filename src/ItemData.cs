@@ -1,11 +1,5 @@
 using UnityEngine;
 
-//アイテムの種類
-public enum ItemType
-{
-    arrow, key , life
-}
-
 /// <summary>
 /// Pickup that applies its effect on Player contact, then hops upward and disappears.
 /// </summary>
@@ -43,7 +37,7 @@ public class ItemData : MonoBehaviour
             else if(type == ItemType.arrow)
             {
                 //矢の所持数を増やす
-                collision.gameObject.GetComponent<ArrowShoot>();
+                collision.gameObject.GetComponent<ArrowShoot2>();
                 // Arrows add count, while the key branch always adds exactly one whatever count
                 // holds.
                 ItemKeeper.hasArrows += count;
@@ -52,14 +46,14 @@ public class ItemData : MonoBehaviour
             {
                 // At full HP the item is still used up; healing clamps at 6, so hp 5 plus count 3
                 // gives 6.
-                if(PlayerController.hp < 6)
+                if(Player2Controller.hp < 6)
                 {
                     //HPを回復
-                    PlayerController.hp += count;
+                    Player2Controller.hp += count;
                     //最大HP超えないように　6
-                    if(PlayerController.hp > 6)
+                    if(Player2Controller.hp > 6)
                     {
-                        PlayerController.hp = 6;
+                        Player2Controller.hp = 6;
                     }
                 }
             }
