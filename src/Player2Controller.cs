@@ -41,6 +41,8 @@ public class Player2Controller : MonoBehaviour
     {
         if (gameState != "playing")
         {
+            // ゲームオーバーやクリアの後は止まる
+            rbody.velocity = Vector2.zero;
             return;
         }
         rbody.velocity = new Vector2(axisH, axisV) * speed;
@@ -54,8 +56,8 @@ public class Player2Controller : MonoBehaviour
             hp--;
             if (hp <= 0)
             {
-                // The player stays in the scene, so the HUD still finds it and shows game over.
-                rbody.velocity = Vector2.zero;
+                // FixedUpdate stops the player. It stays in the scene, so the HUD still finds it
+                // and shows game over.
                 gameState = "gameover";
             }
         }
