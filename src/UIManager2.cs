@@ -138,7 +138,7 @@ public class UIManager2 : MonoBehaviour
 
     public void GameClear()
     {
-        mainImage.SetActive(false);
+        mainImage.SetActive(true);
         mainImage.GetComponent<Image>().sprite = gameClearSpr;
         Player2Controller.gameState = "gameclear";
         // Invoke counts scaled time, so the 3 second wait stalls while timeScale is 0.

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,14 +30,15 @@ public abstract class GameTest
         Engine.Frame(0);
     }
 
-    /// <summary>Registers a scene under a fresh name and loads it; returns the name.</summary>
-    protected static string Load(Action build)
+    /// <summary>Adds a scene to the build settings under a fresh name.</summary>
+    protected static string Register(Action build = null)
     {
         string name = "scene" + ++scenes;
-        SceneManager.AddScene(name, build);
-        SceneManager.LoadScene(name);
+        SceneManager.AddScene(name, build ?? (() => { }));
         return name;
     }
+
+    protected static void Load(Action build) => SceneManager.LoadScene(Register(build));
 
     protected static GameObject Make(string name, float x = 0, float y = 0, string tag = "Untagged", GameObject parent = null)
     {
@@ -61,6 +63,27 @@ public abstract class GameTest
         GameObject p = Body("Pツガミ", x, y, "Player");
         p.AddComponent<Player2Controller>();
         return p;
+    }
+
+    /// <summary>The HUD with its texts, images, sprites named after their use, and buttons.</summary>
+    protected static UIManager2 Hud()
+    {
+        UIManager2 hud = Make("UIManager").AddComponent<UIManager2>();
+        hud.arrowText = Make("ArrowText");
+        hud.arrowText.AddComponent<Text>();
+        hud.keyText = Make("KeyText");
+        hud.keyText.AddComponent<Text>();
+        hud.hpImage = Make("HPImage");
+        hud.hpImage.AddComponent<Image>();
+        for (int n = 0; n <= 6; n++) Set(hud, $"life{n}Image", Clip<Sprite>("life" + n));
+        hud.mainImage = Make("MainImage");
+        hud.mainImage.AddComponent<Image>();
+        hud.gameOverSpr = Clip<Sprite>("gameover");
+        hud.gameClearSpr = Clip<Sprite>("gameclear");
+        hud.resetButton = Make("RetryButton");
+        hud.titleButton = Make("TitleButton");
+        hud.DeadBack = Make("DeadBack");
+        return hud;
     }
 
     /// <summary>An inactive object that Instantiate clones, as a prefab.</summary>
