@@ -7,7 +7,8 @@ public class Bullet2Controller : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        // deleteTime秒後にこのゲームオブジェクトを破壊する
+        Destroy(gameObject, deleteTime);
     }
 
     // Update is called once per frame
@@ -17,14 +18,10 @@ public class Bullet2Controller : MonoBehaviour
     }
 
     /// <summary>
-    /// No timed destroy is scheduled, so only a Wall-tagged hit removes this bullet.
+    /// Any collision removes the bullet; otherwise it lasts deleteTime seconds.
     /// </summary>
     void OnCollisionEnter2D(Collision2D collision)
     {
-        // 壁に接触したとき
-        if (collision.gameObject.tag == "Wall")
-        {
-            Destroy(gameObject); // 玉を消す
-        }
+        Destroy(gameObject); // 玉を消す
     }
 }

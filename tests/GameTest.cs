@@ -15,9 +15,15 @@ using Xunit;
 public abstract class GameTest
 {
     static int scenes;
+    protected const int PlayerLayer = 8, ArrowLayer = 9, EnemyLayer = 10, EnemyBulletLayer = 11;
 
     protected GameTest()
     {
+        // The layer collision matrix of the project's settings, as the start sets it.
+        Physics2D.IgnoreLayerCollision(PlayerLayer, ArrowLayer);
+        Physics2D.IgnoreLayerCollision(ArrowLayer, ArrowLayer);
+        Physics2D.IgnoreLayerCollision(EnemyLayer, EnemyBulletLayer);
+        Physics2D.IgnoreLayerCollision(EnemyBulletLayer, EnemyBulletLayer);
         Time.timeScale = 1;
         AudioListener.pause = false;
         ItemKeeper.hasKeys = 0;
@@ -61,6 +67,7 @@ public abstract class GameTest
     protected static GameObject Player(float x = 0, float y = 0)
     {
         GameObject p = Body("Pツガミ", x, y, "Player");
+        p.layer = PlayerLayer;
         p.AddComponent<Player2Controller>();
         return p;
     }
@@ -92,6 +99,12 @@ public abstract class GameTest
         GameObject o = Body(name, 0, 0, tag, radius);
         o.SetActive(false);
         return o;
+    }
+
+    /// <summary>AddComponent for a class named at run time, for the theories over classes.</summary>
+    protected static MonoBehaviour Add(GameObject o, Type type)
+    {
+        return (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(o, null);
     }
 
     protected static T Clip<T>(string name) where T : UnityEngine.Object, new() => new T { name = name };
