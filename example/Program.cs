@@ -85,7 +85,6 @@ static class Program
             status += $" arrows {hud.arrowText.GetComponent<Text>().text} keys {hud.keyText.GetComponent<Text>().text}";
             if (hud.mainImage.activeSelf) status += " image " + hud.mainImage.GetComponent<Image>().sprite?.name;
         }
-        if (Time.timeScale == 0) status += " (time stopped)";
         Console.WriteLine(status);
     }
 

@@ -56,5 +56,5 @@ namespace UnityEngine.SceneManagement
 
 namespace TMPro
 {
-    internal static class TextMeshPro { }
+    internal static class StandIn { }
 }
