@@ -4,18 +4,20 @@ using Xunit;
 
 public class EnemyTests : GameTest
 {
-    public static TheoryData<Type> Chasing => new TheoryData<Type>
+    // Each class with the seconds after which its destroyed body is removed.
+    public static TheoryData<Type, float> Chasing => new TheoryData<Type, float>
     {
-        typeof(KnightController), typeof(GmaidController), typeof(KnifemanController), typeof(KarasuController),
-        typeof(MoveAttackEnemy), typeof(YumigirlController), typeof(CanonController),
-        typeof(MoveLastBossController), typeof(TopMaidController),
+        { typeof(KnightController), 0.5f }, { typeof(GmaidController), 0.5f }, { typeof(KnifemanController), 0.5f },
+        { typeof(KarasuController), 0.5f }, { typeof(MoveAttackEnemy), 0.5f }, { typeof(YumigirlController), 0.5f },
+        { typeof(CanonController), 0.5f }, { typeof(MoveLastBossController), 5.5f }, { typeof(TopMaidController), 5 },
     };
 
-    public static TheoryData<Type> Standing => new TheoryData<Type>
+    public static TheoryData<Type, float> Standing => new TheoryData<Type, float>
     {
-        typeof(DontMoveAttackEnemy), typeof(NoMoveEnemyController), typeof(StoneManController), typeof(LichController),
-        typeof(SkyuController), typeof(PlantDController), typeof(MobMeiController), typeof(EnightController),
-        typeof(YmaidController), typeof(DontMoveBossController), typeof(MeijController), typeof(VanController),
+        { typeof(DontMoveAttackEnemy), 1 }, { typeof(NoMoveEnemyController), 1 }, { typeof(StoneManController), 1 },
+        { typeof(LichController), 1 }, { typeof(SkyuController), 1 }, { typeof(PlantDController), 1 },
+        { typeof(MobMeiController), 1 }, { typeof(EnightController), 1 }, { typeof(YmaidController), 1 },
+        { typeof(DontMoveBossController), 3 }, { typeof(MeijController), 5 }, { typeof(VanController), 10 },
     };
 
     /// <summary>An enemy at the origin with gate1 to its left, a bullet prefab and its scene parts.</summary>
@@ -74,7 +76,7 @@ public class EnemyTests : GameTest
 
     [Theory]
     [MemberData(nameof(Chasing))]
-    public void ChasingEnemiesWakeInsideReactionDistanceChaseFireAndDie(Type type)
+    public void ChasingEnemiesWakeInsideReactionDistanceChaseFireAndDie(Type type, float removedAfter)
     {
         GameObject player = Player(-4, 0);
         MonoBehaviour enemy = Enemy(type, 10);
@@ -87,12 +89,12 @@ public class EnemyTests : GameTest
         Assert.Equal(Get<string>(enemy, "leftAnime"), State(enemy));
 
         AssertFiresAtThePlayer(enemy);
-        AssertDiesAfterTwoArrows(enemy, type == typeof(MoveLastBossController) ? 5.5f : type == typeof(TopMaidController) ? 5 : 0.5f);
+        AssertDiesAfterTwoArrows(enemy, removedAfter);
     }
 
     [Theory]
     [MemberData(nameof(Standing))]
-    public void StandingEnemiesAttackInReactionDistanceFireAndDie(Type type)
+    public void StandingEnemiesAttackInReactionDistanceFireAndDie(Type type, float removedAfter)
     {
         GameObject player = Player(-7, 0);
         MonoBehaviour enemy = Enemy(type, 10);
@@ -107,7 +109,7 @@ public class EnemyTests : GameTest
         Run(0.02f);
         Assert.EndsWith("Attack", State(enemy));
         AssertFiresAtThePlayer(enemy);
-        AssertDiesAfterTwoArrows(enemy, type == typeof(DontMoveBossController) ? 3 : type == typeof(MeijController) ? 5 : type == typeof(VanController) ? 10 : 1);
+        AssertDiesAfterTwoArrows(enemy, removedAfter);
     }
 
     [Theory]
