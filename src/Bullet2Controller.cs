@@ -18,10 +18,14 @@ public class Bullet2Controller : MonoBehaviour
     }
 
     /// <summary>
-    /// Any collision removes the bullet; otherwise it lasts deleteTime seconds.
+    /// Only a Wall-tagged hit ends it early; otherwise it lasts deleteTime seconds.
     /// </summary>
     void OnCollisionEnter2D(Collision2D collision)
     {
-        Destroy(gameObject); // 玉を消す
+        // 壁に接触したとき
+        if (collision.gameObject.tag == "Wall")
+        {
+            Destroy(gameObject); // 玉を消す
+        }
     }
 }

@@ -19,7 +19,6 @@ public class BulletTests : GameTest
 
     [Theory]
     [InlineData(typeof(Bullet1Controller))]
-    [InlineData(typeof(Bullet2Controller))]
     [InlineData(typeof(Bullet3Controller))]
     public void BulletsVanishOnAnyHitOrAfterDeleteTime(Type type)
     {
@@ -34,10 +33,12 @@ public class BulletTests : GameTest
         Assert.True(flying == null);
     }
 
-    [Fact]
-    public void RazrVanishesOnAWallOrAfterItsTime()
+    [Theory]
+    [InlineData(typeof(RazrController))]
+    [InlineData(typeof(Bullet2Controller))]
+    public void RazrAndBullet2VanishOnAWallOrAfterTheirTime(Type type)
     {
-        GameObject onWall = Shot(typeof(RazrController), 0, 5), onRock = Shot(typeof(RazrController), 5, 5);
+        GameObject onWall = Shot(type, 0, 5), onRock = Shot(type, 5, 5);
         Block("Wall", 0);
         Block("Untagged", 5);
 
