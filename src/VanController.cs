@@ -265,7 +265,7 @@ public class VanController : MonoBehaviour
 
     private void Attack6()
     {
-        if (Rimit == 1 && hp <= 20 && hp >= 5)
+        if (Rimit == 1 && hp <= 20 && hp > 5)
         {
             GameObject Gate = this.gameObject.transform.Find("gate6").gameObject;
             GameObject player = GameObject.FindGameObjectWithTag("Player"); // プレイヤーキャラクターを検索して取得する
