@@ -72,9 +72,9 @@ public class EDManager : MonoBehaviour
             Text6.SetActive(false);
             Text7.SetActive(true);
         }
-        // This branch runs on every frame while text is 8. The Invoke delay counts in scaled time,
-        // so it only elapses while timeScale is above 0.
-        if (text == 8)
+        // This branch runs once, on the frame text reaches 8 (BlackBack is off until then). The Invoke
+        // delay counts in scaled time, so it only elapses while timeScale is above 0.
+        if (text == 8 && !BlackBack.activeSelf)
         {
             BlackBack.SetActive(true);
             Invoke("ChangeScene", 10f);

@@ -30,7 +30,7 @@ public class StaffED : MonoBehaviour
         {
             Text2.SetActive(true);
         }
-        if (text == 2)
+        if (text == 2 && !BlackBack.activeSelf)
         {
             BlackBack.SetActive(true);
             Invoke("ChangeScene", 10f);
