@@ -44,13 +44,13 @@ public class ArrowShoot2 : MonoBehaviour
 
         // Player2Controller must be on this object. Its angleZ sets the bow's z: 1 for angles
         // strictly between 30 and 150, otherwise -1.
-        Player2Controller clicker = GetComponent<Player2Controller>();
-        if (clicker.angleZ > 30.0f && clicker.angleZ < 150.0f)
+        Player2Controller playerController = GetComponent<Player2Controller>();
+        if (playerController.angleZ > 30.0f && playerController.angleZ < 150.0f)
         {
             d = 1;
         }
 
-        bowObj.transform.rotation = Quaternion.Euler(0, 0, clicker.angleZ);
+        bowObj.transform.rotation = Quaternion.Euler(0, 0, playerController.angleZ);
         // The world position is rewritten every frame, so any offset on the bow is lost and only z
         // changes with facing.
         bowObj.transform.position = new Vector3(transform.position.x, transform.position.y, d);

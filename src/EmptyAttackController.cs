@@ -26,10 +26,10 @@ public class EmptyAttackController : MonoBehaviour
             if (Danmaku1 == 1)
             {
                GameObject gun = transform.Find("Egate1").gameObject;
-               GameObject enemy = GameObject.FindGameObjectWithTag("Player");
-               if(enemy != null){
-                    float dx = enemy.transform.position.x - gun.transform.position.x;
-                    float dy = enemy.transform.position.y - gun.transform.position.y;
+               GameObject player = GameObject.FindGameObjectWithTag("Player");
+               if(player != null){
+                    float dx = player.transform.position.x - gun.transform.position.x;
+                    float dy = player.transform.position.y - gun.transform.position.y;
                     float rad = Mathf.Atan2(dy, dx);
                     float angle = rad * Mathf.Rad2Deg;
                     Quaternion rotation = Quaternion.Euler(0, 0, angle);

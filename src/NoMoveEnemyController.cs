@@ -34,11 +34,10 @@ public class NoMoveEnemyController : MonoBehaviour
         // attack.
         if (hp > 0)
         {
-            // This local hides the component's own gameObject; inside this block it is the Player.
-            var gameObject = GameObject.FindGameObjectWithTag("Player"); // Playerオブジェクトをタグで探す
-            if (gameObject != null)
+            var player = GameObject.FindGameObjectWithTag("Player"); // Playerオブジェクトをタグで探す
+            if (player != null)
             {
-                var playerPos = gameObject.transform.position; // Playerオブジェクトの位置情報を取得
+                var playerPos = player.transform.position; // Playerオブジェクトの位置情報を取得
                 var distance = Vector2.Distance(
                     transform.position, playerPos); // この敵とplayerの距離　
 
