@@ -184,26 +184,26 @@ public class MoveAttackEnemy : MonoBehaviour
     // let's attack!
     void Attack1()
     {
-        GameObject target1 = this.transform.Find("gate1").gameObject;
+        GameObject gate1 = this.transform.Find("gate1").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target1.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target1.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate1.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate1.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet1Prefab, target1.transform.position, q);
+            GameObject bullet = Instantiate(bullet1Prefab, gate1.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed1;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound1);
 
@@ -211,52 +211,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack2()
     {
-        GameObject target2 = this.transform.Find("gate2").gameObject;
+        GameObject gate2 = this.transform.Find("gate2").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target2.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target2.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate2.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate2.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet2Prefab, target2.transform.position, q);
+            GameObject bullet = Instantiate(bullet2Prefab, gate2.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed2;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound2);
         }
     }
     void Attack3()
     {
-        GameObject target3 = this.transform.Find("gate3").gameObject;
+        GameObject gate3 = this.transform.Find("gate3").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target3.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target3.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate3.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate3.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet3Prefab, target3.transform.position, q);
+            GameObject bullet = Instantiate(bullet3Prefab, gate3.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed3;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound3);
 
@@ -264,52 +264,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack4()
     {
-        GameObject target4 = this.transform.Find("gate4").gameObject;
+        GameObject gate4 = this.transform.Find("gate4").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target4.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target4.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate4.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate4.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet4Prefab, target4.transform.position, q);
+            GameObject bullet = Instantiate(bullet4Prefab, gate4.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed4;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound4);
         }
     }
     void Attack5()
     {
-        GameObject target5 = this.transform.Find("gate5").gameObject;
+        GameObject gate5 = this.transform.Find("gate5").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target5.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target5.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate5.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate5.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet5Prefab, target5.transform.position, q);
+            GameObject bullet = Instantiate(bullet5Prefab, gate5.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed5;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound5);
 
@@ -317,52 +317,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack6()
     {
-        GameObject target6 = this.transform.Find("gate6").gameObject;
+        GameObject gate6 = this.transform.Find("gate6").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target6.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target6.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate6.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate6.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet6Prefab, target6.transform.position, q);
+            GameObject bullet = Instantiate(bullet6Prefab, gate6.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed6;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound6);
         }
     }
     void Attack7()
     {
-        GameObject target7 = this.transform.Find("gate7").gameObject;
+        GameObject gate7 = this.transform.Find("gate7").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target7.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target7.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate7.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate7.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet7Prefab, target7.transform.position, q);
+            GameObject bullet = Instantiate(bullet7Prefab, gate7.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed7;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound7);
 
@@ -370,52 +370,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack8()
     {
-        GameObject target8 = this.transform.Find("gate8").gameObject;
+        GameObject gate8 = this.transform.Find("gate8").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target8.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target8.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate8.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate8.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet8Prefab, target8.transform.position, q);
+            GameObject bullet = Instantiate(bullet8Prefab, gate8.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed8;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound8);
         }
     }
     void Attack9()
     {
-        GameObject target9 = this.transform.Find("gate9").gameObject;
+        GameObject gate9 = this.transform.Find("gate9").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target9.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target9.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate9.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate9.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet9Prefab, target9.transform.position, q);
+            GameObject bullet = Instantiate(bullet9Prefab, gate9.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed9;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound9);
 
@@ -423,104 +423,104 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack10()
     {
-        GameObject target10 = this.transform.Find("gate10").gameObject;
+        GameObject gate10 = this.transform.Find("gate10").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target10.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target10.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate10.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate10.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet10Prefab, target10.transform.position, q);
+            GameObject bullet = Instantiate(bullet10Prefab, gate10.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed10;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound10);
         }
     }
     void Attack11()
     {
-        GameObject target11 = this.transform.Find("gate11").gameObject;
+        GameObject gate11 = this.transform.Find("gate11").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target11.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target11.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate11.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate11.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet11Prefab, target11.transform.position, q);
+            GameObject bullet = Instantiate(bullet11Prefab, gate11.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed11;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound11);
         }
     }
     void Attack12()
     {
-        GameObject target12 = this.transform.Find("gate12").gameObject;
+        GameObject gate12 = this.transform.Find("gate12").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target12.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target12.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate12.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate12.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet12Prefab, target12.transform.position, q);
+            GameObject bullet = Instantiate(bullet12Prefab, gate12.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed12;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound12);
         }
     }
     void Attack13()
     {
-        GameObject target13 = this.transform.Find("gate13").gameObject;
+        GameObject gate13 = this.transform.Find("gate13").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target13.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target13.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate13.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate13.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet13Prefab, target13.transform.position, q);
+            GameObject bullet = Instantiate(bullet13Prefab, gate13.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed13;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound13);
 
@@ -528,52 +528,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack14()
     {
-        GameObject target14 = this.transform.Find("gate14").gameObject;
+        GameObject gate14 = this.transform.Find("gate14").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target14.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target14.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate14.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate14.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet14Prefab, target14.transform.position, q);
+            GameObject bullet = Instantiate(bullet14Prefab, gate14.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed14;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound14);
         }
     }
     void Attack15()
     {
-        GameObject target15 = this.transform.Find("gate15").gameObject;
+        GameObject gate15 = this.transform.Find("gate15").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target15.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target15.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate15.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate15.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet15Prefab, target15.transform.position, q);
+            GameObject bullet = Instantiate(bullet15Prefab, gate15.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed15;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound15);
 
@@ -581,52 +581,52 @@ public class MoveAttackEnemy : MonoBehaviour
     }
     void Attack16()
     {
-        GameObject target16 = this.transform.Find("gate16").gameObject;
+        GameObject gate16 = this.transform.Find("gate16").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target16.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target16.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate16.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate16.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet16Prefab, target16.transform.position, q);
+            GameObject bullet = Instantiate(bullet16Prefab, gate16.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed16;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound16);
         }
     }
     void Attack17()
     {
-        GameObject target17 = this.transform.Find("gate17").gameObject;
+        GameObject gate17 = this.transform.Find("gate17").gameObject;
 
         var target = GameObject.FindGameObjectWithTag("Player");
 
         if (target != null)
         {
-            var axisH = target.transform.position.x - target17.transform.position.x;
-            float angle = Mathf.Atan2(target.transform.position.y - target17.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
+            var axisH = target.transform.position.x - gate17.transform.position.x;
+            float angle = Mathf.Atan2(target.transform.position.y - gate17.transform.position.y, axisH);//Atan2で横と縦のベクトルから角度を求める
             float kakudo = angle * Mathf.Rad2Deg;
 
             Quaternion q = Quaternion.Euler(0, 0, kakudo);
 
-            GameObject t = Instantiate(bullet17Prefab, target17.transform.position, q);
+            GameObject bullet = Instantiate(bullet17Prefab, gate17.transform.position, q);
 
             float x = Mathf.Cos(angle);
             float y = Mathf.Sin(angle);
 
             Vector3 dir = new Vector3(x, y) * shootSpeed17;
 
-            t.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
+            bullet.GetComponent<Rigidbody2D>().AddForce(dir, ForceMode2D.Impulse);
 
             audioSource.PlayOneShot(Attacksound17);
 
