@@ -154,15 +154,15 @@ public class KarasuController : MonoBehaviour
     void Attack1()
     {
         var shootOriginObj1 = transform.Find("gate1");
-        GameObject BulletN1 = shootOriginObj1.gameObject;
+        GameObject gate1 = shootOriginObj1.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx1 = player.transform.position.x - BulletN1.transform.position.x;
-            float dy1 = player.transform.position.y - BulletN1.transform.position.y;
+            float dx1 = player.transform.position.x - gate1.transform.position.x;
+            float dy1 = player.transform.position.y - gate1.transform.position.y;
             float rad1 = Mathf.Atan2(dy1, dx1);
             float degree1 = rad1 * Mathf.Rad2Deg;
-            var radian1 = Quaternion.Euler(0,0,degree1);
-            var bullet1 = Instantiate(bullet1Prefab, BulletN1.transform.position, radian1);
+            var rotation1 = Quaternion.Euler(0,0,degree1);
+            var bullet1 = Instantiate(bullet1Prefab, gate1.transform.position, rotation1);
             var vec1X = Mathf.Cos(rad1);
             var vec1Y = Mathf.Sin(rad1);
             var vec1 = new Vector3(vec1X,vec1Y)*shootSpeed1;
@@ -174,15 +174,15 @@ public class KarasuController : MonoBehaviour
     void Attack2()
     {
         var shootOriginObj2 = transform.Find("gate2");
-        GameObject BulletN2 = shootOriginObj2.gameObject;
+        GameObject gate2 = shootOriginObj2.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx2 = player.transform.position.x - BulletN2.transform.position.x;
-            float dy2 = player.transform.position.y - BulletN2.transform.position.y;
+            float dx2 = player.transform.position.x - gate2.transform.position.x;
+            float dy2 = player.transform.position.y - gate2.transform.position.y;
             float rad2 = Mathf.Atan2(dy2, dx2);
             float degree2 = rad2 * Mathf.Rad2Deg;
-            var radian2 = Quaternion.Euler(0,0,degree2);
-            var bullet2 = Instantiate(bullet1Prefab, BulletN2.transform.position, radian2);
+            var rotation2 = Quaternion.Euler(0,0,degree2);
+            var bullet2 = Instantiate(bullet1Prefab, gate2.transform.position, rotation2);
             var vec2X = Mathf.Cos(rad2);
             var vec2Y = Mathf.Sin(rad2);
             var vec2 = new Vector3(vec2X,vec2Y)*shootSpeed2;
@@ -196,15 +196,15 @@ public class KarasuController : MonoBehaviour
     void Attack3()
     {
         var shootOriginObj3 = transform.Find("gate3");
-        GameObject BulletN3 = shootOriginObj3.gameObject;
+        GameObject gate3 = shootOriginObj3.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx3 = player.transform.position.x - BulletN3.transform.position.x;
-            float dy3 = player.transform.position.y - BulletN3.transform.position.y;
+            float dx3 = player.transform.position.x - gate3.transform.position.x;
+            float dy3 = player.transform.position.y - gate3.transform.position.y;
             float rad3 = Mathf.Atan2(dy3, dx3);
             float degree3 = rad3 * Mathf.Rad2Deg;
-            var radian3 = Quaternion.Euler(0,0,degree3);
-            var bullet3 = Instantiate(bullet2Prefab, BulletN3.transform.position, radian3);
+            var rotation3 = Quaternion.Euler(0,0,degree3);
+            var bullet3 = Instantiate(bullet2Prefab, gate3.transform.position, rotation3);
             var vec3X = Mathf.Cos(rad3);
             var vec3Y = Mathf.Sin(rad3);
             var vec3 = new Vector3(vec3X,vec3Y)*shootSpeed3;
@@ -217,15 +217,15 @@ public class KarasuController : MonoBehaviour
     void Attack4()
     {
         var shootOriginObj4 = transform.Find("gate4");
-        GameObject BulletN4 = shootOriginObj4.gameObject;
+        GameObject gate4 = shootOriginObj4.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx4 = player.transform.position.x - BulletN4.transform.position.x;
-            float dy4 = player.transform.position.y - BulletN4.transform.position.y;
+            float dx4 = player.transform.position.x - gate4.transform.position.x;
+            float dy4 = player.transform.position.y - gate4.transform.position.y;
             float rad4 = Mathf.Atan2(dy4, dx4);
             float degree4 = rad4 * Mathf.Rad2Deg;
-            var radian4 = Quaternion.Euler(0,0,degree4);
-            var bullet4 = Instantiate(bullet1Prefab, BulletN4.transform.position, radian4);
+            var rotation4 = Quaternion.Euler(0,0,degree4);
+            var bullet4 = Instantiate(bullet1Prefab, gate4.transform.position, rotation4);
             var vec4X = Mathf.Cos(rad4);
             var vec4Y = Mathf.Sin(rad4);
             var vec4 = new Vector3(vec4X,vec4Y)*shootSpeed4;
@@ -238,15 +238,15 @@ public class KarasuController : MonoBehaviour
     void Attack5()
     {
         var shootOriginObj5 = transform.Find("gate5");
-        GameObject BulletN5 = shootOriginObj5.gameObject;
+        GameObject gate5 = shootOriginObj5.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx5 = player.transform.position.x - BulletN5.transform.position.x;
-            float dy5 = player.transform.position.y - BulletN5.transform.position.y;
+            float dx5 = player.transform.position.x - gate5.transform.position.x;
+            float dy5 = player.transform.position.y - gate5.transform.position.y;
             float rad5 = Mathf.Atan2(dy5, dx5);
             float degree5 = rad5 * Mathf.Rad2Deg;
-            var radian5 = Quaternion.Euler(0,0,degree5);
-            var bullet5 = Instantiate(bullet1Prefab, BulletN5.transform.position, radian5);
+            var rotation5 = Quaternion.Euler(0,0,degree5);
+            var bullet5 = Instantiate(bullet1Prefab, gate5.transform.position, rotation5);
             var vec5X = Mathf.Cos(rad5);
             var vec5Y = Mathf.Sin(rad5);
             var vec5 = new Vector3(vec5X,vec5Y)*shootSpeed5;
@@ -260,15 +260,15 @@ public class KarasuController : MonoBehaviour
     void Attack6()
     {
         var shootOriginObj6 = transform.Find("gate6");
-        GameObject BulletN6 = shootOriginObj6.gameObject;
+        GameObject gate6 = shootOriginObj6.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx6 = player.transform.position.x - BulletN6.transform.position.x;
-            float dy6 = player.transform.position.y - BulletN6.transform.position.y;
+            float dx6 = player.transform.position.x - gate6.transform.position.x;
+            float dy6 = player.transform.position.y - gate6.transform.position.y;
             float rad6 = Mathf.Atan2(dy6, dx6);
             float degree6 = rad6 * Mathf.Rad2Deg;
-            var radian6 = Quaternion.Euler(0,0,degree6);
-            var bullet6 = Instantiate(bullet1Prefab, BulletN6.transform.position, radian6);
+            var rotation6 = Quaternion.Euler(0,0,degree6);
+            var bullet6 = Instantiate(bullet1Prefab, gate6.transform.position, rotation6);
             var vec6X = Mathf.Cos(rad6);
             var vec6Y = Mathf.Sin(rad6);
             var vec6 = new Vector3(vec6X,vec6Y)*shootSpeed6;
@@ -281,15 +281,15 @@ public class KarasuController : MonoBehaviour
     void Attack7()
     {
         var shootOriginObj7 = transform.Find("gate7");
-        GameObject BulletN7 = shootOriginObj7.gameObject;
+        GameObject gate7 = shootOriginObj7.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx7 = player.transform.position.x - BulletN7.transform.position.x;
-            float dy7 = player.transform.position.y - BulletN7.transform.position.y;
+            float dx7 = player.transform.position.x - gate7.transform.position.x;
+            float dy7 = player.transform.position.y - gate7.transform.position.y;
             float rad7 = Mathf.Atan2(dy7, dx7);
             float degree7 = rad7 * Mathf.Rad2Deg;
-            var radian7 = Quaternion.Euler(0,0,degree7);
-            var bullet7 = Instantiate(bullet1Prefab, BulletN7.transform.position, radian7);
+            var rotation7 = Quaternion.Euler(0,0,degree7);
+            var bullet7 = Instantiate(bullet1Prefab, gate7.transform.position, rotation7);
             var vec7X = Mathf.Cos(rad7);
             var vec7Y = Mathf.Sin(rad7);
             var vec7 = new Vector3(vec7X,vec7Y)*shootSpeed7;
@@ -302,15 +302,15 @@ public class KarasuController : MonoBehaviour
     void Attack8()
     {
         var shootOriginObj8 = transform.Find("gate8");
-        GameObject BulletN8 = shootOriginObj8.gameObject;
+        GameObject gate8 = shootOriginObj8.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx8 = player.transform.position.x - BulletN8.transform.position.x;
-            float dy8 = player.transform.position.y - BulletN8.transform.position.y;
+            float dx8 = player.transform.position.x - gate8.transform.position.x;
+            float dy8 = player.transform.position.y - gate8.transform.position.y;
             float rad8 = Mathf.Atan2(dy8, dx8);
             float degree8 = rad8 * Mathf.Rad2Deg;
-            var radian8 = Quaternion.Euler(0,0,degree8);
-            var bullet8 = Instantiate(bullet1Prefab, BulletN8.transform.position, radian8);
+            var rotation8 = Quaternion.Euler(0,0,degree8);
+            var bullet8 = Instantiate(bullet1Prefab, gate8.transform.position, rotation8);
             var vec8X = Mathf.Cos(rad8);
             var vec8Y = Mathf.Sin(rad8);
             var vec8 = new Vector3(vec8X,vec8Y)*shootSpeed8;
@@ -323,15 +323,15 @@ public class KarasuController : MonoBehaviour
     void Attack9()
     {
         var shootOriginObj9 = transform.Find("gate9");
-        GameObject BulletN9 = shootOriginObj9.gameObject;
+        GameObject gate9 = shootOriginObj9.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx9 = player.transform.position.x - BulletN9.transform.position.x;
-            float dy9 = player.transform.position.y - BulletN9.transform.position.y;
+            float dx9 = player.transform.position.x - gate9.transform.position.x;
+            float dy9 = player.transform.position.y - gate9.transform.position.y;
             float rad9 = Mathf.Atan2(dy9, dx9);
             float degree9 = rad9 * Mathf.Rad2Deg;
-            var radian9 = Quaternion.Euler(0,0,degree9);
-            var bullet9 = Instantiate(bullet1Prefab, BulletN9.transform.position, radian9);
+            var rotation9 = Quaternion.Euler(0,0,degree9);
+            var bullet9 = Instantiate(bullet1Prefab, gate9.transform.position, rotation9);
             var vec9X = Mathf.Cos(rad9);
             var vec9Y = Mathf.Sin(rad9);
             var vec9 = new Vector3(vec9X,vec9Y)*shootSpeed9;
@@ -344,15 +344,15 @@ public class KarasuController : MonoBehaviour
     void Attack10()
     {
         var shootOriginObj10 = transform.Find("gate10");
-        GameObject BulletN10 = shootOriginObj10.gameObject;
+        GameObject gate10 = shootOriginObj10.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx10 = player.transform.position.x - BulletN10.transform.position.x;
-            float dy10 = player.transform.position.y - BulletN10.transform.position.y;
+            float dx10 = player.transform.position.x - gate10.transform.position.x;
+            float dy10 = player.transform.position.y - gate10.transform.position.y;
             float rad10 = Mathf.Atan2(dy10, dx10);
             float degree10 = rad10 * Mathf.Rad2Deg;
-            var radian10 = Quaternion.Euler(0,0,degree10);
-            var bullet10 = Instantiate(bullet1Prefab, BulletN10.transform.position, radian10);
+            var rotation10 = Quaternion.Euler(0,0,degree10);
+            var bullet10 = Instantiate(bullet1Prefab, gate10.transform.position, rotation10);
             var vec10X = Mathf.Cos(rad10);
             var vec10Y = Mathf.Sin(rad10);
             var vec10 = new Vector3(vec10X,vec10Y)*shootSpeed10;
@@ -366,15 +366,15 @@ public class KarasuController : MonoBehaviour
     void Attack11()
     {
         var shootOriginObj11 = transform.Find("gate11");
-        GameObject BulletN11 = shootOriginObj11.gameObject;
+        GameObject gate11 = shootOriginObj11.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx11 = player.transform.position.x - BulletN11.transform.position.x;
-            float dy11 = player.transform.position.y - BulletN11.transform.position.y;
+            float dx11 = player.transform.position.x - gate11.transform.position.x;
+            float dy11 = player.transform.position.y - gate11.transform.position.y;
             float rad11 = Mathf.Atan2(dy11, dx11);
             float degree11 = rad11 * Mathf.Rad2Deg;
-            var radian11 = Quaternion.Euler(0,0,degree11);
-            var bullet11 = Instantiate(bullet1Prefab, BulletN11.transform.position, radian11);
+            var rotation11 = Quaternion.Euler(0,0,degree11);
+            var bullet11 = Instantiate(bullet1Prefab, gate11.transform.position, rotation11);
             var vec11X = Mathf.Cos(rad11);
             var vec11Y = Mathf.Sin(rad11);
             var vec11 = new Vector3(vec11X,vec11Y)*shootSpeed11;
@@ -387,15 +387,15 @@ public class KarasuController : MonoBehaviour
     void Attack12()
     {
         var shootOriginObj12 = transform.Find("gate12");
-        GameObject BulletN12 = shootOriginObj12.gameObject;
+        GameObject gate12 = shootOriginObj12.gameObject;
         GameObject player = GameObject.FindGameObjectWithTag("Player");
         if(player != null){
-            float dx12 = player.transform.position.x - BulletN12.transform.position.x;
-            float dy12 = player.transform.position.y - BulletN12.transform.position.y;
+            float dx12 = player.transform.position.x - gate12.transform.position.x;
+            float dy12 = player.transform.position.y - gate12.transform.position.y;
             float rad12 = Mathf.Atan2(dy12, dx12);
             float degree12 = rad12 * Mathf.Rad2Deg;
-            var radian12 = Quaternion.Euler(0,0,degree12);
-            var bullet12 = Instantiate(bullet1Prefab, BulletN12.transform.position, radian12);
+            var rotation12 = Quaternion.Euler(0,0,degree12);
+            var bullet12 = Instantiate(bullet1Prefab, gate12.transform.position, rotation12);
             var vec12X = Mathf.Cos(rad12);
             var vec12Y = Mathf.Sin(rad12);
             var vec12 = new Vector3(vec12X,vec12Y)*shootSpeed12;
