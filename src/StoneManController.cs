@@ -145,7 +145,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet1Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet1Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -176,7 +176,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet2Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet2Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -207,7 +207,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet3Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet3Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -238,7 +238,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet4Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet4Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -269,7 +269,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet5Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet5Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -300,7 +300,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet6Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet6Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -331,7 +331,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet7Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet7Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -361,7 +361,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet8Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet8Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -392,7 +392,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet9Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet9Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -423,7 +423,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet10Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet10Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -454,7 +454,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet11Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet11Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -485,7 +485,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet12Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet12Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -516,7 +516,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet13Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet13Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -547,7 +547,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet14Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet14Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -578,7 +578,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet15Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet15Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -609,7 +609,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet16Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet16Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
@@ -640,7 +640,7 @@ public class StoneManController : MonoBehaviour {
 			float angle = radian *  Mathf.Rad2Deg;
 			// 石の生成
 			Quaternion rotation = Quaternion.Euler(0f, 0f, angle);
-			GameObject clone = Instantiate(bullet17Prefab, gate.transform.position, rotation) as GameObject;
+			GameObject clone = Instantiate(bullet17Prefab, gate.transform.position, rotation);
 			// 速度
 			float vx = Mathf.Cos(radian);
 			float vy = Mathf.Sin(radian);
