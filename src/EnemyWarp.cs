@@ -3,7 +3,7 @@ using UnityEngine;
 public class EnemyWarp : MonoBehaviour
 {
     public Vector2[] warpPos;
-    private int num;
+    private int warpIndex;
     public AudioClip Warpsound;
     private AudioSource audioSource;
 
@@ -17,8 +17,8 @@ public class EnemyWarp : MonoBehaviour
     {
         if (GameObject.FindGameObjectWithTag("Player") != null)
         {
-            num = Random.Range(0, warpPos.Length);
-            transform.position = warpPos[num];
+            warpIndex = Random.Range(0, warpPos.Length);
+            transform.position = warpPos[warpIndex];
             audioSource.PlayOneShot(Warpsound);
         }
     }
